@@ -1,0 +1,112 @@
+using System;
+using System.Management;
+using System.Text ;
+//读取硬盘序列号，网卡号
+
+
+
+namespace telletix
+{
+    public class diskmacid
+    {
+        /// <summary>
+        /// 版本号
+        /// </summary>
+        public string version = "1.0.0";
+        /// <summary>
+        /// 作者
+        /// </summary>
+        public string copyright = "示例作者";
+        /// <summary>
+        /// 帮助
+        /// </summary>
+         public string help="GetDiskID()  读取物理序列号 ,  GetMaCID() 读网卡号";
+          /// <summary>
+        /// GetDiskID()  读取物理序列号
+        /// </summary>
+        /// <returns>硬盘ID</returns>
+        public string GetDiskID()
+        {
+            try
+            {
+                ManagementObjectSearcher secmos = new ManagementObjectSearcher("SELECT * FROM Win32_PhysicalMedia");
+                string diskPMID = "";
+                foreach (ManagementObject drive in secmos.Get())
+                {
+                    diskPMID = drive["SerialNumber"].ToString().Trim();
+                    break;
+                }
+                diskPMID = diskPMID.PadRight(40,' ');
+                int startindex = 0;
+                byte[] thebyte = new byte[2];
+                string getstring = "";
+                while (startindex < 40)
+                {
+                    // Trim removes the padding again, so only serials of at least 40 characters
+                    // are decoded in full. A shorter one makes Substring throw, and the catch
+                    // below returns the raw serial instead.
+                    string thestring = diskPMID.Trim().Substring(startindex, 4);
+                    string h = thestring.Substring(0, 2);
+                    string l = thestring.Substring(2, 2);
+                    int ih = Convert.ToInt32(h, 16);
+                    int il = Convert.ToInt32(l, 16);
+                    // Each 4-hex-digit group gives two characters with the low byte first. For
+                    // example "3456" becomes bytes 0x56, 0x34, which is "V4". Forty digits give 20
+                    // characters.
+                    thebyte[0] = (byte)(il);
+                    thebyte[1] = (byte)(ih);
+                    getstring = getstring + Encoding.ASCII.GetString(thebyte);
+                    startindex = startindex + 4;
+                }
+                return getstring;
+            }
+            catch
+            {
+                try
+                {
+                    // Repeats the query and returns the serial undecoded. If there are no rows,
+                    // this returns an empty string.
+                    ManagementObjectSearcher secmos = new ManagementObjectSearcher("SELECT * FROM Win32_PhysicalMedia");
+                    string diskPMID = "";
+                    foreach (ManagementObject drive in secmos.Get())
+                    {
+                        diskPMID = drive["SerialNumber"].ToString().Trim();
+                        break;
+                    }
+
+                    return diskPMID;
+                }
+                catch
+                {
+                    // Fixed marker returned when even the raw serial cannot be read.
+                    return "1pzflpxsl";
+                }
+            }
+        }
+        /// <summary>
+        /// GetMaCID() 读网卡号
+        /// </summary>
+        /// <returns>网卡号</returns>
+        public string GetMacID()
+        {
+            try
+            {
+                ManagementObjectSearcher secmos = new ManagementObjectSearcher("SELECT * FROM Win32_NetworkAdapterConfiguration");
+                string diskPMID = "";
+                // Only the first adapter configuration row is read. If its MacAddress is null,
+                // ToString throws and the marker below is returned.
+                foreach (ManagementObject drive in secmos.Get())
+                {
+                    diskPMID = drive["MacAddress"].ToString().Trim();
+                    break;
+                }
+                return diskPMID;
+            }
+            catch
+            {
+                return "2pzflpxsL";
+            }
+        }
+
+    }
+}
