@@ -30,20 +30,22 @@ public class diskmacidTests
 	}
 
 	[Fact]
-	public void NoDiskGivesEmptyAndNullSerialGivesMarker()
+	public void NoDiskGivesEmptyAndRowsWithoutSerialAreSkipped()
 	{
 		Rows("Win32_PhysicalMedia", "SerialNumber");
 		Assert.Equal("", new diskmacid().GetDiskID());
-		Rows("Win32_PhysicalMedia", "SerialNumber", new object[] { null });
-		Assert.Equal("1pzflpxsl", new diskmacid().GetDiskID());
+		Rows("Win32_PhysicalMedia", "SerialNumber", null, "4457572D41433156333235343736413843424544");
+		Assert.Equal("WD-WCAV12345678ABCDE", new diskmacid().GetDiskID());
+		Rows("Win32_PhysicalMedia", "SerialNumber", null, "WD-WCAV1234");
+		Assert.Equal("WD-WCAV1234", new diskmacid().GetDiskID());
 	}
 
 	[Fact]
-	public void MacIdIsFirstAdapterOrMarker()
+	public void MacIdIsFirstAdapterWithAnAddress()
 	{
 		Rows("Win32_NetworkAdapterConfiguration", "MacAddress", " 02:FC:00:00:00:01 ", "02:FC:00:00:00:02");
 		Assert.Equal("02:FC:00:00:00:01", new diskmacid().GetMacID());
 		Rows("Win32_NetworkAdapterConfiguration", "MacAddress", null, "02:FC:00:00:00:02");
-		Assert.Equal("2pzflpxsL", new diskmacid().GetMacID());
+		Assert.Equal("02:FC:00:00:00:02", new diskmacid().GetMacID());
 	}
 }

@@ -33,6 +33,7 @@ namespace telletix
                 string diskPMID = "";
                 foreach (ManagementObject drive in secmos.Get())
                 {
+                    if (drive["SerialNumber"] == null) continue;
                     diskPMID = drive["SerialNumber"].ToString().Trim();
                     break;
                 }
@@ -70,6 +71,7 @@ namespace telletix
                     string diskPMID = "";
                     foreach (ManagementObject drive in secmos.Get())
                     {
+                        if (drive["SerialNumber"] == null) continue;
                         diskPMID = drive["SerialNumber"].ToString().Trim();
                         break;
                     }
@@ -93,10 +95,10 @@ namespace telletix
             {
                 ManagementObjectSearcher secmos = new ManagementObjectSearcher("SELECT * FROM Win32_NetworkAdapterConfiguration");
                 string diskPMID = "";
-                // Only the first adapter configuration row is read. If its MacAddress is null,
-                // ToString throws and the marker below is returned.
+                // The first adapter configuration row that has a MacAddress is read.
                 foreach (ManagementObject drive in secmos.Get())
                 {
+                    if (drive["MacAddress"] == null) continue;
                     diskPMID = drive["MacAddress"].ToString().Trim();
                     break;
                 }
