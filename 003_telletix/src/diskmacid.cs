@@ -29,9 +29,10 @@ namespace telletix
         {
             try
             {
-                ManagementObjectSearcher secmos = new ManagementObjectSearcher("SELECT * FROM Win32_PhysicalMedia");
+                using ManagementObjectSearcher secmos = new ManagementObjectSearcher("SELECT * FROM Win32_PhysicalMedia");
+                using ManagementObjectCollection drives = secmos.Get();
                 string diskPMID = "";
-                foreach (ManagementObject drive in secmos.Get())
+                foreach (ManagementObject drive in drives)
                 {
                     if (drive["SerialNumber"] == null) continue;
                     diskPMID = drive["SerialNumber"].ToString().Trim();
@@ -67,9 +68,10 @@ namespace telletix
                 {
                     // Repeats the query and returns the serial undecoded. If there are no rows,
                     // this returns an empty string.
-                    ManagementObjectSearcher secmos = new ManagementObjectSearcher("SELECT * FROM Win32_PhysicalMedia");
+                    using ManagementObjectSearcher secmos = new ManagementObjectSearcher("SELECT * FROM Win32_PhysicalMedia");
+                    using ManagementObjectCollection drives = secmos.Get();
                     string diskPMID = "";
-                    foreach (ManagementObject drive in secmos.Get())
+                    foreach (ManagementObject drive in drives)
                     {
                         if (drive["SerialNumber"] == null) continue;
                         diskPMID = drive["SerialNumber"].ToString().Trim();
@@ -93,10 +95,11 @@ namespace telletix
         {
             try
             {
-                ManagementObjectSearcher secmos = new ManagementObjectSearcher("SELECT * FROM Win32_NetworkAdapterConfiguration");
+                using ManagementObjectSearcher secmos = new ManagementObjectSearcher("SELECT * FROM Win32_NetworkAdapterConfiguration");
+                using ManagementObjectCollection adapters = secmos.Get();
                 string diskPMID = "";
                 // The first adapter configuration row that has a MacAddress is read.
-                foreach (ManagementObject drive in secmos.Get())
+                foreach (ManagementObject drive in adapters)
                 {
                     if (drive["MacAddress"] == null) continue;
                     diskPMID = drive["MacAddress"].ToString().Trim();

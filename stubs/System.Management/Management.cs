@@ -19,7 +19,24 @@ namespace System.Management
 		public object this[string propertyName] => properties.GetValueOrDefault(propertyName);
 	}
 
-	public class ManagementObjectSearcher
+	// The rows that Get() answers; a plain list here, with nothing to release.
+	public class ManagementObjectCollection : IEnumerable<ManagementObject>, IDisposable
+	{
+		readonly List<ManagementObject> rows;
+
+		public ManagementObjectCollection(List<ManagementObject> rows)
+		{
+			this.rows = rows;
+		}
+
+		public IEnumerator<ManagementObject> GetEnumerator() => rows.GetEnumerator();
+
+		Collections.IEnumerator Collections.IEnumerable.GetEnumerator() => GetEnumerator();
+
+		public void Dispose() { }
+	}
+
+	public class ManagementObjectSearcher : IDisposable
 	{
 		// Rows a test puts in place of a class's, by class name.
 		public static Dictionary<string, List<ManagementObject>> Rows = new Dictionary<string, List<ManagementObject>>();
@@ -32,7 +49,14 @@ namespace System.Management
 			className = query.Substring(query.IndexOf(" FROM ", StringComparison.OrdinalIgnoreCase) + 6).Trim();
 		}
 
-		public IEnumerable<ManagementObject> Get()
+		public ManagementObjectCollection Get()
+		{
+			return new ManagementObjectCollection(Query());
+		}
+
+		public void Dispose() { }
+
+		List<ManagementObject> Query()
 		{
 			if (Rows.TryGetValue(className, out var rows))
 				return rows;
