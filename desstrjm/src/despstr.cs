@@ -18,7 +18,6 @@ namespace desstrjm
     		byte[] iv = ASCIIEncoding.ASCII.GetBytes("CHANGEME");
 
 			DESCryptoServiceProvider des = new DESCryptoServiceProvider();
-			int keysiz=des.KeySize;
     		// DES-CBC
 			MemoryStream ms = new MemoryStream();
 			CryptoStream cs = new CryptoStream( ms, des.CreateEncryptor( key, iv ), CryptoStreamMode.Write );
@@ -48,9 +47,9 @@ namespace desstrjm
 			DESCryptoServiceProvider desd = new DESCryptoServiceProvider();
 			MemoryStream msd = new MemoryStream( encryptedStr );
 			CryptoStream csd = new CryptoStream( msd, desd.CreateDecryptor( key,iv ), CryptoStreamMode.Read );
-			StreamReader swd = new StreamReader( csd );
+			StreamReader srd = new StreamReader( csd );
 			 //use to display that after decrypt
-			 returnStr = swd.ReadToEnd();
+			 returnStr = srd.ReadToEnd();
 			 
 			 
 			 if(pkey!="PKEY_PLACEHOLDER"){returnStr="001，调试错误！";}
