@@ -11,40 +11,40 @@ namespace TextCipher
 
 		public string getjmstr()
 		{
-			string tmpstr,ljgstr="";
-			int ii;
+			string origStr,returnStr="";
+			int code;
 			
-			tmpstr=PlainText.Trim();
+			origStr=PlainText.Trim();
 
-			for(int i=0;i<=tmpstr.Length-1;i++)
+			for(int i=0;i<=origStr.Length-1;i++)
 			{
-				ii=(int)tmpstr[i];
-				ii=ii+1;
-				ljgstr=ljgstr+ ((char)ii).ToString();
+				code=origStr[i];
+				code=code+1;
+				returnStr=returnStr+ ((char)code).ToString();
 			}
 			
-			return(ljgstr.Trim());
+			return(returnStr.Trim());
 		}
 
 		public string getymstr()
 		{
-			string tmpstr,ljgstr="";
-			int ii;
+			string origStr,returnStr="";
+			int code;
 			
-			tmpstr=CipherText.Trim();
+			origStr=CipherText.Trim();
 
-			for(int i=0;i<=tmpstr.Length-1;i++)
+			for(int i=0;i<=origStr.Length-1;i++)
 			{
-				ii=(int)tmpstr[i];
-				ii=ii-1;
-				ljgstr=ljgstr+ ((char)ii).ToString();
+				code=origStr[i];
+				code=code-1;
+				returnStr=returnStr+ ((char)code).ToString();
 			}
 			
 			if (pkey!="<access-key>")
 			{
-				ljgstr="001，参数引用错误";
+				returnStr="001，参数引用错误";
 			}
-			return(ljgstr.Trim());
+			return(returnStr.Trim());
 		}
 	}
 }
