@@ -29,8 +29,8 @@ namespace telletix
         {
             try
             {
-                using ManagementObjectSearcher secmos = new ManagementObjectSearcher("SELECT * FROM Win32_PhysicalMedia");
-                using ManagementObjectCollection drives = secmos.Get();
+                using ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_PhysicalMedia");
+                using ManagementObjectCollection drives = searcher.Get();
                 string diskPMID = "";
                 foreach (ManagementObject drive in drives)
                 {
@@ -40,27 +40,27 @@ namespace telletix
                 }
                 diskPMID = diskPMID.PadRight(40,' ');
                 int startindex = 0;
-                byte[] thebyte = new byte[2];
-                string getstring = "";
+                byte[] bytes = new byte[2];
+                string decoded = "";
                 while (startindex < 40)
                 {
                     // Trim removes the padding again, so only serials of at least 40 characters
                     // are decoded in full. A shorter one makes Substring throw, and the catch
                     // below returns the raw serial instead.
-                    string thestring = diskPMID.Trim().Substring(startindex, 4);
-                    string h = thestring.Substring(0, 2);
-                    string l = thestring.Substring(2, 2);
+                    string group = diskPMID.Trim().Substring(startindex, 4);
+                    string h = group.Substring(0, 2);
+                    string l = group.Substring(2, 2);
                     int ih = Convert.ToInt32(h, 16);
                     int il = Convert.ToInt32(l, 16);
                     // Each 4-hex-digit group gives two characters with the low byte first. For
                     // example "3456" becomes bytes 0x56, 0x34, which is "V4". Forty digits give 20
                     // characters.
-                    thebyte[0] = (byte)(il);
-                    thebyte[1] = (byte)(ih);
-                    getstring = getstring + Encoding.ASCII.GetString(thebyte);
+                    bytes[0] = (byte)(il);
+                    bytes[1] = (byte)(ih);
+                    decoded = decoded + Encoding.ASCII.GetString(bytes);
                     startindex = startindex + 4;
                 }
-                return getstring;
+                return decoded;
             }
             catch
             {
@@ -68,8 +68,8 @@ namespace telletix
                 {
                     // Repeats the query and returns the serial undecoded. If there are no rows,
                     // this returns an empty string.
-                    using ManagementObjectSearcher secmos = new ManagementObjectSearcher("SELECT * FROM Win32_PhysicalMedia");
-                    using ManagementObjectCollection drives = secmos.Get();
+                    using ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_PhysicalMedia");
+                    using ManagementObjectCollection drives = searcher.Get();
                     string diskPMID = "";
                     foreach (ManagementObject drive in drives)
                     {
@@ -95,17 +95,17 @@ namespace telletix
         {
             try
             {
-                using ManagementObjectSearcher secmos = new ManagementObjectSearcher("SELECT * FROM Win32_NetworkAdapterConfiguration");
-                using ManagementObjectCollection adapters = secmos.Get();
-                string diskPMID = "";
+                using ManagementObjectSearcher searcher = new ManagementObjectSearcher("SELECT * FROM Win32_NetworkAdapterConfiguration");
+                using ManagementObjectCollection adapters = searcher.Get();
+                string macID = "";
                 // The first adapter configuration row that has a MacAddress is read.
-                foreach (ManagementObject drive in adapters)
+                foreach (ManagementObject adapter in adapters)
                 {
-                    if (drive["MacAddress"] == null) continue;
-                    diskPMID = drive["MacAddress"].ToString().Trim();
+                    if (adapter["MacAddress"] == null) continue;
+                    macID = adapter["MacAddress"].ToString().Trim();
                     break;
                 }
-                return diskPMID;
+                return macID;
             }
             catch
             {
